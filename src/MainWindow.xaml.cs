@@ -16,6 +16,10 @@ namespace UpdaterProject
         public MainWindow()
         {
             InitializeComponent();
+            if (!Classes.CheckConnection.OK())
+            {
+                return;
+            }
 
             // This is a plain substring test, so any note containing "ver 1.0", including "ver
             // 1.0.1", counts as current. The download runs synchronously while the window is being
