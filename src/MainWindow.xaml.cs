@@ -1,4 +1,5 @@
 using System;
+using System.Configuration;
 using System.Diagnostics;
 using System.Linq;
 using System.Net;
@@ -24,7 +25,7 @@ namespace UpdaterProject
             // This is a plain substring test, so any note containing "ver 1.0", including "ver
             // 1.0.1", counts as current. The download runs synchronously while the window is being
             // constructed.
-            if (client.DownloadString("https://updates.example/updater/README.md").Contains("ver 1.0"))
+            if (client.DownloadString(ConfigurationManager.AppSettings["UpdateUrl"]).Contains("ver 1.0"))
             {
                 System.Windows.Forms.MessageBox.Show("У вас последняя версия программы", "Update", MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
