@@ -1,4 +1,5 @@
 using System;
+using System.Configuration;
 using System.Net;
 
 namespace UpdaterProject.Classes
@@ -13,7 +14,7 @@ namespace UpdaterProject.Classes
         {
             try
             {
-                Dns.GetHostEntry("");
+                Dns.GetHostEntry(new Uri(ConfigurationManager.AppSettings["UpdateUrl"]).Host);
                 return true;
             }
             catch
