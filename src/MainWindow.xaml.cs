@@ -35,9 +35,7 @@ namespace UpdaterProject
                 {
                     using (WebClient webClient = new WebClient())
                     {
-                        // The relative path resolves against the process working directory, not
-                        // the executable's folder.
-                        Process.Start(@".\UpdateProcess.exe");
+                        Process.Start(System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "UpdateProcess.exe"));
                         Close();
 
                     }
